@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysTableLayout
+{
+	/// <summary>
+	/// Adds no behaviour; every layout rule comes from TableLayoutPanel.
+	/// </summary>
+	public class SysTableLayoutPanel : TableLayoutPanel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SysTableLayoutPanel()
+		{
+		}
+	}
+}
