@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using TORTEZA.SyriRaComponent.Classes.Common;
 
@@ -42,7 +43,7 @@ namespace TORTEZA.SyriRaComponent
                 // Any process with the same executable name counts, including unrelated programs
                 // or copies in other user sessions.
                 System.Diagnostics.Process[] processList = System.Diagnostics.Process.GetProcessesByName(currentProc);
-                if (processList.Length > 1)
+                if (processList.Length > 1 || IsMonoCopyRunning(currentProc))
                 {
                     isAlreadyRunning = true;
                 }
@@ -51,6 +52,31 @@ namespace TORTEZA.SyriRaComponent
             {            
             }
             return isAlreadyRunning;
+        }
+
+        /// <summary>
+        /// Under Mono another copy is named after the runtime, so the first program its runtime's
+        /// command line names tells whether it runs this one.
+        /// </summary>
+        private static bool IsMonoCopyRunning(string p_strProcessName)
+        {
+            int iCurrentId = System.Diagnostics.Process.GetCurrentProcess().Id;
+            foreach (System.Diagnostics.Process objProcess in System.Diagnostics.Process.GetProcesses())
+            {
+                try
+                {
+                    if (objProcess.Id == iCurrentId || !objProcess.ProcessName.StartsWith("mono"))
+                        continue;
+                    string[] arrArguments = System.IO.File.ReadAllText("/proc/" + objProcess.Id + "/cmdline").Split('\0');
+                    string sProgram = arrArguments.Skip(1).FirstOrDefault(sArgument => !sArgument.StartsWith("-"));
+                    if (sProgram != null && System.IO.Path.GetFileNameWithoutExtension(sProgram) == p_strProcessName)
+                        return true;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return false;
         }
     }
 }

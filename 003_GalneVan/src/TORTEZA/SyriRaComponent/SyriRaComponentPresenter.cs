@@ -76,7 +76,7 @@ namespace TORTEZA.SyriRaComponent
         /// <summary>
         /// Load control into main form
         /// </summary>
-        private void LoadControl()
+        internal void LoadControl()
         {
             // Each step view is created once and added to pnlBody, then only shown or hidden on
             // later visits, so its state survives moving Back and Next. The other views are hidden
@@ -236,8 +236,10 @@ namespace TORTEZA.SyriRaComponent
                     return;
                 }
 
-                // The step only advances after validation passes.
+                // The step only advances after validation passes, and every later step has a
+                // previous one to go Back to.
                 LoadControlCount++;
+                objRecoveryComponent.btnBack.Enabled = true;
                 LoadControl();
             }
             catch (Exception ex)

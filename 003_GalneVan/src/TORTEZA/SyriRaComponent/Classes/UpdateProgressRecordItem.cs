@@ -11,6 +11,7 @@ namespace TORTEZA.SyriRaComponent.Classes
         contacts=3,
         calender=4,
         journals=5,
-        tasks=6
+        tasks=6,
+        notes=7
     }
 }

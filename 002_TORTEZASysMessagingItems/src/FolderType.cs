@@ -1,0 +1,10 @@
+namespace TORTEZA.SysMessagingItems
+{
+    /// <summary>
+    /// Kinds of folder in a mail store.
+    /// </summary>
+    public enum FolderType
+    {
+        NOTE
+    }
+}

@@ -1,0 +1,10 @@
+namespace TORTEZA.SyriRaComponent.Classes
+{
+    /// <summary>
+    /// Details of the reader in use.
+    /// </summary>
+    internal class ReaderDetails
+    {
+        internal ReaderType readerType;
+    }
+}
