@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using TORTEZA.SysMessagingItems;
@@ -30,6 +31,7 @@ namespace Stubs
     {
         internal const string RECOVERED_FOLDER_ID = "recovered";
 
+        // libpff only fills a handle that is zero when passed, so each call is handed a zeroed one.
         private IntPtr m_File = IntPtr.Zero;
 
         /// <summary>
@@ -101,14 +103,14 @@ namespace Stubs
                     lstItems.Add(ReadItem(item));
                 return lstItems;
             }
-            IntPtr folder;
+            IntPtr folder = IntPtr.Zero;
             if (!m_FolderItems.TryGetValue(sID, out folder))
                 return lstItems;
             int iCount;
             Check(libpff_folder_get_number_of_sub_messages(folder, out iCount, out error), error, "count the items of " + p_objFolder.m_strFolderName);
             for (int i = 0; i < iCount; i++)
             {
-                IntPtr message;
+                IntPtr message = IntPtr.Zero;
                 Check(libpff_folder_get_sub_message(folder, i, out message, out error), error, "read an item of " + p_objFolder.m_strFolderName);
                 lstItems.Add(ReadItem(message));
                 libpff_item_free(ref message, out error);
@@ -119,12 +121,7 @@ namespace Stubs
         public void Dispose()
         {
             IntPtr error;
-            foreach (IntPtr item in m_FolderItems.Values)
-            {
-                IntPtr handle = item;
-                libpff_item_free(ref handle, out error);
-            }
-            foreach (IntPtr item in m_RecoveredItems)
+            foreach (IntPtr item in m_FolderItems.Values.Concat(m_RecoveredItems))
             {
                 IntPtr handle = item;
                 libpff_item_free(ref handle, out error);
@@ -148,7 +145,7 @@ namespace Stubs
             Check(libpff_folder_get_number_of_sub_folders(p_Folder, out iCount, out error), error, "count sub-folders");
             for (int i = 0; i < iCount; i++)
             {
-                IntPtr folder;
+                IntPtr folder = IntPtr.Zero;
                 Check(libpff_folder_get_sub_folder(p_Folder, i, out folder, out error), error, "read a sub-folder");
                 Folder objFolder = AddFolder(folder, p_strParentID, p_strParentPath, string.Empty);
                 AddSubFolders(folder, objFolder.m_objFolderID.ToString(), objFolder.m_folderPath);
@@ -188,7 +185,7 @@ namespace Stubs
             m_Folders.Add(objRecovered);
             for (int i = 0; i < iCount; i++)
             {
-                IntPtr item;
+                IntPtr item = IntPtr.Zero;
                 byte bType;
                 Check(libpff_file_get_recovered_item_by_index(m_File, i, out item, out error), error, "read a recovered item");
                 if (libpff_item_get_type(item, out bType, out error) == 1 && bType == LIBPFF_ITEM_TYPE_FOLDER)
@@ -286,29 +283,29 @@ namespace Stubs
         private const uint LIBPFF_ENTRY_TYPE_MESSAGE_SENDER_NAME = 0x0c1a;
         private const uint LIBPFF_ENTRY_TYPE_MESSAGE_SENDER_EMAIL_ADDRESS = 0x0c1f;
 
-        [DllImport(LIBPFF)] private static extern void libpff_error_free(ref IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_error_sprint(IntPtr error, StringBuilder text, UIntPtr size);
-        [DllImport(LIBPFF)] private static extern int libpff_file_initialize(out IntPtr file, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_free(ref IntPtr file, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_open(IntPtr file, byte[] filename, int access_flags, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_close(IntPtr file, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_get_root_folder(IntPtr file, out IntPtr folder, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_recover_items(IntPtr file, byte flags, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_get_number_of_recovered_items(IntPtr file, out int count, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_file_get_recovered_item_by_index(IntPtr file, int index, out IntPtr item, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_item_free(ref IntPtr item, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_item_get_identifier(IntPtr item, out uint identifier, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_item_get_type(IntPtr item, out byte type, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_utf8_name_size(IntPtr folder, out UIntPtr size, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_utf8_name(IntPtr folder, byte[] name, UIntPtr size, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_number_of_sub_folders(IntPtr folder, out int count, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_sub_folder(IntPtr folder, int index, out IntPtr sub_folder, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_number_of_sub_messages(IntPtr folder, out int count, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_folder_get_sub_message(IntPtr folder, int index, out IntPtr message, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_message_get_entry_value_utf8_string_size(IntPtr message, uint entry_type, out UIntPtr size, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_message_get_entry_value_utf8_string(IntPtr message, uint entry_type, byte[] value, UIntPtr size, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_message_get_delivery_time(IntPtr message, out ulong filetime, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_message_get_plain_text_body_size(IntPtr message, out UIntPtr size, out IntPtr error);
-        [DllImport(LIBPFF)] private static extern int libpff_message_get_plain_text_body(IntPtr message, byte[] body, UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern void libpff_error_free(ref IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_error_sprint(IntPtr error, StringBuilder text, UIntPtr size);
+        [DllImport(LIBPFF)] static extern int libpff_file_initialize(out IntPtr file, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_free(ref IntPtr file, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_open(IntPtr file, byte[] filename, int access_flags, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_close(IntPtr file, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_get_root_folder(IntPtr file, out IntPtr folder, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_recover_items(IntPtr file, byte flags, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_get_number_of_recovered_items(IntPtr file, out int count, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_file_get_recovered_item_by_index(IntPtr file, int index, out IntPtr item, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_item_free(ref IntPtr item, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_item_get_identifier(IntPtr item, out uint identifier, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_item_get_type(IntPtr item, out byte type, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_utf8_name_size(IntPtr folder, out UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_utf8_name(IntPtr folder, byte[] name, UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_number_of_sub_folders(IntPtr folder, out int count, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_sub_folder(IntPtr folder, int index, out IntPtr sub_folder, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_number_of_sub_messages(IntPtr folder, out int count, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_folder_get_sub_message(IntPtr folder, int index, out IntPtr message, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_message_get_entry_value_utf8_string_size(IntPtr message, uint entry_type, out UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_message_get_entry_value_utf8_string(IntPtr message, uint entry_type, byte[] value, UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_message_get_delivery_time(IntPtr message, out ulong filetime, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_message_get_plain_text_body_size(IntPtr message, out UIntPtr size, out IntPtr error);
+        [DllImport(LIBPFF)] static extern int libpff_message_get_plain_text_body(IntPtr message, byte[] body, UIntPtr size, out IntPtr error);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TORTEZA.SyriRaComponent;
 using TORTEZA.SyriRaComponent.Classes;
@@ -50,6 +51,21 @@ namespace SyriRa.Tests
             DataGridView objGrid = Presenter.objFileBrowser.dataGridViewBrowseFile;
             int iRow = objGrid.Rows.Add(false, p_strFileName, new FileInfo(p_strFileName).Length / 1024);
             objGrid.Rows[iRow].Cells[0].Value = true;
+        }
+
+        internal static readonly string[] SentItems = { "Top of Personal Folders", "lokay-m", "MLOKAY (Non-Privileged)", "Sent Items" };
+
+        /// <summary>
+        /// Ticks only the folder at the path in the folder step.
+        /// </summary>
+        internal static void TickOnly(TreeNodeCollection p_objNodes, string[] p_arrPath)
+        {
+            foreach (TreeNode objNode in p_objNodes)
+            {
+                bool isOnPath = p_arrPath.Length > 0 && objNode.Text == p_arrPath[0];
+                objNode.Checked = isOnPath && p_arrPath.Length == 1;
+                TickOnly(objNode.Nodes, isOnPath ? p_arrPath.Skip(1).ToArray() : new string[0]);
+            }
         }
 
         /// <summary>

@@ -22,18 +22,12 @@ namespace TORTEZA.SyriRaComponent
         /// <summary>
         /// Text of the Back button
         /// </summary>
-        internal string ButtonBack
-        {
-            set { btnBack.Text = value; }
-        }
+        internal string ButtonBack { set { btnBack.Text = value; } }
 
         /// <summary>
         /// Text of the Next button
         /// </summary>
-        internal string ButtonNext
-        {
-            set { btnNext.Text = value; }
-        }
+        internal string ButtonNext { set { btnNext.Text = value; } }
 
         internal void SetBackBtnEnableStatus(bool p_bStatus)
         {

@@ -23,6 +23,11 @@ namespace TORTEZA.SyriRaComponent.View
         private ExceptionLogger m_ExceptionLogger = new ExceptionLogger("ucExportProgressView");
 
         /// <summary>
+        /// Grid columns of the counters, in the order of UpdateProgressRecordItem.
+        /// </summary>
+        private static readonly string[] COUNT_COLUMNS = { "ItemCount", "Failed", "Mails", "Contacts", "Calenders", "Journals", "Tasks", "Notes" };
+
+        /// <summary>
         /// Shows one file's counters and status in its grid row.
         /// </summary>
         private delegate void DelUpdateRow(int p_iRow, int[] p_arrCounts, string p_strStatus);
@@ -157,14 +162,8 @@ namespace TORTEZA.SyriRaComponent.View
                     return;
                 }
                 DataGridViewCellCollection objCells = sysDataGridViewProgress.Rows[p_iRow].Cells;
-                objCells["ItemCount"].Value = p_arrCounts[(int)UpdateProgressRecordItem.itemCount];
-                objCells["Failed"].Value = p_arrCounts[(int)UpdateProgressRecordItem.failed];
-                objCells["Mails"].Value = p_arrCounts[(int)UpdateProgressRecordItem.mails];
-                objCells["Contacts"].Value = p_arrCounts[(int)UpdateProgressRecordItem.contacts];
-                objCells["Calenders"].Value = p_arrCounts[(int)UpdateProgressRecordItem.calender];
-                objCells["Tasks"].Value = p_arrCounts[(int)UpdateProgressRecordItem.tasks];
-                objCells["Journals"].Value = p_arrCounts[(int)UpdateProgressRecordItem.journals];
-                objCells["Notes"].Value = p_arrCounts[(int)UpdateProgressRecordItem.notes];
+                for (int i = 0; i < COUNT_COLUMNS.Length; i++)
+                    objCells[COUNT_COLUMNS[i]].Value = p_arrCounts[i];
                 objCells["Status"].Value = p_strStatus;
             }
             catch (Exception ex)

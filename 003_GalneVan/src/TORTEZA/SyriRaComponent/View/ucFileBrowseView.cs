@@ -27,43 +27,22 @@ namespace TORTEZA.SyriRaComponent.View
             AddDefaultFiles();
         }
 
-        internal string LabelSteps
-        {
-            set { lblSteps.Text = value; }
-        }
+        internal string LabelSteps { set { lblSteps.Text = value; } }
 
-        internal string LabelStepInfo
-        {
-            set { lblStepInfo.Text = value; }
-        }
+        internal string LabelStepInfo { set { lblStepInfo.Text = value; } }
 
-        internal string LabelListOfFile
-        {
-            set { lblListOfFile.Text = value; }
-        }
+        internal string LabelListOfFile { set { lblListOfFile.Text = value; } }
 
         /// <summary>
         /// Header of the file path column
         /// </summary>
-        internal string LabelFilePath
-        {
-            set { colFileName.HeaderText = value; }
-        }
+        internal string LabelFilePath { set { colFileName.HeaderText = value; } }
 
-        internal string LabelRepairOtherPST
-        {
-            set { lblRepairOtherPST.Text = value; }
-        }
+        internal string LabelRepairOtherPST { set { lblRepairOtherPST.Text = value; } }
 
-        internal string ButtonBrowse
-        {
-            set { btnBrowse.Text = value; }
-        }
+        internal string ButtonBrowse { set { btnBrowse.Text = value; } }
 
-        internal string CheckBoxAdvanceScan
-        {
-            set { chkAdvanceScan.Text = value; }
-        }
+        internal string CheckBoxAdvanceScan { set { chkAdvanceScan.Text = value; } }
 
         /// <summary>
         /// Adds a row for each existing file of the Outlook profiles that is not listed yet.
