@@ -40,6 +40,12 @@ namespace TORTEZA.SyriRaComponent
         internal ViewManager objViewManager;
 
         /// <summary>
+        /// Program that opens a web page when the default handler cannot: Mono on Linux hands
+        /// addresses to no handler, so there it is the desktop's opener.
+        /// </summary>
+        private static readonly string m_strBrowser = Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : "IExplore";
+
+        /// <summary>
         /// Current wizard step: 0 file browse, 1 folder view, 2 export options, 3 export progress.
         /// Back keeps it from dropping below 0; Next has no upper bound here and relies on Next
         /// being disabled at step 3.
@@ -371,14 +377,14 @@ namespace TORTEZA.SyriRaComponent
             try
             {
                 // Opens the page with the default handler first, then falls back to starting
-                // Internet Explorer with it; only the second failure is logged.
+                // the browser program with it; only the second failure is logged.
                 Process.Start(AppSettings.ProductWebsite);
             }
             catch (Exception)
             {
                 try
                 {
-                    Process.Start("IExplore", AppSettings.ProductWebsite);
+                    Process.Start(m_strBrowser, AppSettings.ProductWebsite);
                 }
                 catch (Exception ex)
                 {
@@ -401,7 +407,7 @@ namespace TORTEZA.SyriRaComponent
             {
                 try
                 {
-                    Process.Start("IExplore", AppSettings.BuyWebsite);
+                    Process.Start(m_strBrowser, AppSettings.BuyWebsite);
                 }
                 catch (Exception ex)
                 {
@@ -456,7 +462,7 @@ namespace TORTEZA.SyriRaComponent
                 try
                 {
                     // If the fallback also fails, the first exception is the one logged.
-                    Process.Start("IExplore.exe", AppSettings.HelpWebsite);
+                    Process.Start(m_strBrowser, AppSettings.HelpWebsite);
                 }
                 catch
                 {

@@ -18,7 +18,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysDataGridViewProgress.AllowUserToAddRows = false;
             this.sysDataGridViewProgress.AllowUserToDeleteRows = false;
             this.sysDataGridViewProgress.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.sysDataGridViewProgress.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.sysDataGridViewProgress.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.ColumnHeader;
             this.sysDataGridViewProgress.Columns.Add("FileName", "File");
             this.sysDataGridViewProgress.Columns.Add("ItemCount", "Items");
             this.sysDataGridViewProgress.Columns.Add("Failed", "Failed");
@@ -29,6 +29,8 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysDataGridViewProgress.Columns.Add("Journals", "Journals");
             this.sysDataGridViewProgress.Columns.Add("Notes", "Notes");
             this.sysDataGridViewProgress.Columns.Add("Status", "Status");
+            this.sysDataGridViewProgress.Columns["FileName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            this.sysDataGridViewProgress.Columns["FileName"].Width = 250;
             this.sysDataGridViewProgress.Location = new Point(12, 12);
             this.sysDataGridViewProgress.Name = "sysDataGridViewProgress";
             this.sysDataGridViewProgress.ReadOnly = true;

@@ -141,7 +141,15 @@ namespace TORTEZA.SyriRaComponent.View
                 return;
             }
             MimeMessage objMessage = new MimeMessage();
-            objMessage.From.Add(new MailboxAddress(p_objItem.SenderName, p_objItem.SenderAddress));
+            try
+            {
+                objMessage.From.Add(new MailboxAddress(p_objItem.SenderName, p_objItem.SenderAddress));
+            }
+            catch (ParseException)
+            {
+                // An address that is no internet address, such as "someone@hotmail.com@ENRON", is kept as it is.
+                objMessage.Headers[HeaderId.From] = p_objItem.SenderName + " <" + p_objItem.SenderAddress + ">";
+            }
             objMessage.Subject = p_objItem.Subject;
             if (p_objItem.DeliveryTime.HasValue)
                 objMessage.Date = p_objItem.DeliveryTime.Value;
