@@ -166,12 +166,13 @@ namespace TORTEZA.SyriRaComponent
 
             try
             {
-                // Any failure is swallowed and null is returned, so callers must handle a null
+                // Any failure is logged and null is returned, so callers must handle a null
                 // list.
                 arrFilePath = objViewManager.GetDefaultFolderPath();
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                m_ExceptionLogger.LogError("FileBrowseViewPresenter", "GetDefaultFilePath", err);
             }
 
             return arrFilePath;
@@ -246,58 +247,59 @@ namespace TORTEZA.SyriRaComponent
                 }
                 else if (objViewManager.readerDetails.readerType == ReaderType.EDBReader)
                 {
-                    SelectEdbWithStmFile objSelectEdb = new SelectEdbWithStmFile();
-                    if (DialogResult.OK == objSelectEdb.ShowDialog())
+                    using (SelectEdbWithStmFile objSelectEdb = new SelectEdbWithStmFile())
                     {
-                        bool isEDBFileAlreadyAdded = false;
-                        string edbPath = objSelectEdb.sysTxtEdbFile.Text;
-
-                        //Check if the EDB path is coming out as empty, if so, return the call and don't add it to the file browse list
-                        if (string.IsNullOrEmpty(edbPath))
-                            return;
-
-                        string stmPath = objSelectEdb.sysTxtStmFile.Text;
-                        // The STM column is added only the first time an EDB file is added, when
-                        // the grid still has its three base columns; later calls see four columns
-                        // and skip this.
-                        if (objFileBrowseView.dataGridViewBrowseFile.ColumnCount == 3)
+                        if (DialogResult.OK == objSelectEdb.ShowDialog())
                         {
-                            objFileBrowseView.dataGridViewBrowseFile.Columns.Add("STMFileName", "STM File");
-                        }
+                            bool isEDBFileAlreadyAdded = false;
+                            string edbPath = objSelectEdb.sysTxtEdbFile.Text;
 
-                        foreach (DataGridViewRow row in objFileBrowseView.dataGridViewBrowseFile.Rows)
-                        {
-                            try
+                            //Check if the EDB path is coming out as empty, if so, return the call and don't add it to the file browse list
+                            if (string.IsNullOrEmpty(edbPath))
+                                return;
+
+                            string stmPath = objSelectEdb.sysTxtStmFile.Text;
+                            // The STM column is added only the first time an EDB file is added, when
+                            // the grid still has its three base columns; later calls see four columns
+                            // and skip this.
+                            if (objFileBrowseView.dataGridViewBrowseFile.ColumnCount == 3)
                             {
+                                objFileBrowseView.dataGridViewBrowseFile.Columns.Add("STMFileName", "STM File");
+                            }
 
-                                // This is a substring test, not equality: a new path that contains
-                                // an existing row's path, such as a longer name in the same
-                                // folder, counts as a duplicate.
-                                if (edbPath.Contains((string)row.Cells["FileName"].Value))
+                            foreach (DataGridViewRow row in objFileBrowseView.dataGridViewBrowseFile.Rows)
+                            {
+                                try
                                 {
-                                    isEDBFileAlreadyAdded = true;
-                                    break;
-                                }
+
+                                    // Only the same path counts as a duplicate, as for PST and OST
+                                    // files.
+                                    if (edbPath.Equals((string)row.Cells["FileName"].Value))
+                                    {
+                                        isEDBFileAlreadyAdded = true;
+                                        break;
+                                    }
 
                          
+                                }
+                                catch (Exception err)
+                                {
+                                }
                             }
-                            catch (Exception err)
-                            {
-                            }
-                        }
-                         if (isEDBFileAlreadyAdded)
-                         {
-                                                          System.Windows.Forms.MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                          // Returning here adds nothing, and the streaming
-                                                          // file path entered in the dialog is discarded with
-                                                          // it.
-                                                          return;
-                         }
+                             if (isEDBFileAlreadyAdded)
+                             {
+                                                              System.Windows.Forms.MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                              // Returning here adds nothing, and the streaming
+                                                              // file path entered in the dialog is discarded with
+                                                              // it.
+                                                              return;
+                             }
                      
 
-                        // The STM path may be empty; it is stored as entered, without a check that
-                        // the file exists.
-                        objFileBrowseView.dataGridViewBrowseFile.Rows.Add(false, edbPath, new FileInfo(edbPath).Length / 1024, stmPath);
+                            // The STM path may be empty; it is stored as entered, without a check that
+                            // the file exists.
+                            objFileBrowseView.dataGridViewBrowseFile.Rows.Add(false, edbPath, new FileInfo(edbPath).Length / 1024, stmPath);
+                        }
                     }
                 }
             }

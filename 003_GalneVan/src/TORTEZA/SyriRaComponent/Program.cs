@@ -39,10 +39,11 @@ namespace TORTEZA.SyriRaComponent
             bool isAlreadyRunning = false;
             try
             {
-                string currentProc = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-                // Any process with the same executable name counts, including unrelated programs
-                // or copies in other user sessions.
-                System.Diagnostics.Process[] processList = System.Diagnostics.Process.GetProcessesByName(currentProc);
+                System.Diagnostics.Process objCurrent = System.Diagnostics.Process.GetCurrentProcess();
+                string currentProc = objCurrent.ProcessName;
+                // Only a process of the same executable file in the same user session counts.
+                System.Diagnostics.Process[] processList = System.Diagnostics.Process.GetProcessesByName(currentProc)
+                    .Where(objProcess => objProcess.SessionId == objCurrent.SessionId && objProcess.MainModule.FileName == objCurrent.MainModule.FileName).ToArray();
                 if (processList.Length > 1 || IsMonoCopyRunning(currentProc))
                 {
                     isAlreadyRunning = true;
@@ -56,7 +57,8 @@ namespace TORTEZA.SyriRaComponent
 
         /// <summary>
         /// Under Mono another copy is named after the runtime, so the first program its runtime's
-        /// command line names tells whether it runs this one.
+        /// command line names, its login session and the files it maps tell whether it runs this
+        /// one in this session.
         /// </summary>
         private static bool IsMonoCopyRunning(string p_strProcessName)
         {
@@ -67,9 +69,12 @@ namespace TORTEZA.SyriRaComponent
                 {
                     if (objProcess.Id == iCurrentId || !objProcess.ProcessName.StartsWith("mono"))
                         continue;
-                    string[] arrArguments = System.IO.File.ReadAllText("/proc/" + objProcess.Id + "/cmdline").Split('\0');
+                    string sProcessDir = "/proc/" + objProcess.Id;
+                    string[] arrArguments = System.IO.File.ReadAllText(sProcessDir + "/cmdline").Split('\0');
                     string sProgram = arrArguments.Skip(1).FirstOrDefault(sArgument => !sArgument.StartsWith("-"));
-                    if (sProgram != null && System.IO.Path.GetFileNameWithoutExtension(sProgram) == p_strProcessName)
+                    if (sProgram != null && System.IO.Path.GetFileNameWithoutExtension(sProgram) == p_strProcessName
+                        && System.IO.File.ReadAllText(sProcessDir + "/sessionid") == System.IO.File.ReadAllText("/proc/self/sessionid")
+                        && System.IO.File.ReadAllText(sProcessDir + "/maps").Contains(" " + Application.ExecutablePath + "\n"))
                         return true;
                 }
                 catch (Exception)

@@ -305,61 +305,61 @@ namespace TORTEZA.SyriRaComponent
 
                 // Each profile holds account subkeys; every account with the value below adds one
                 // path, so the list may hold duplicates or be empty.
-                foreach (string sKeyName in rKey.GetSubKeyNames())
-                {
-                    try
+                using (rKey)
+                    foreach (string sKeyName in rKey.GetSubKeyNames())
                     {
-                        RegistryKey subKeys1 = Registry.CurrentUser.OpenSubKey(sKeyPath + "\\" + sKeyName);
-
-                        foreach (string sSubKeyName in subKeys1.GetSubKeyNames())
+                        try
                         {
-                            try
-                            {
-                                RegistryKey AccountKey =
-                                 subKeys1.OpenSubKey(sSubKeyName);
-                                if (AccountKey != null)
+                            using (RegistryKey subKeys1 = Registry.CurrentUser.OpenSubKey(sKeyPath + "\\" + sKeyName))
+                                foreach (string sSubKeyName in subKeys1.GetSubKeyNames())
                                 {
-                                    string[] sValueNames = AccountKey.GetValueNames();
-                                    if (sValueNames != null)
+                                    try
                                     {
-                                        if (sValueNames.Contains(sValueName))
-                                        {
-                                            byte[] bytearr = (byte[])AccountKey.GetValue(sValueName);
-                                            if (bytearr != null)
+                                        using (RegistryKey AccountKey =
+                                         subKeys1.OpenSubKey(sSubKeyName))
+                                            if (AccountKey != null)
                                             {
-                                                string sPath = "";
-                                                try
+                                                string[] sValueNames = AccountKey.GetValueNames();
+                                                if (sValueNames != null)
                                                 {
-                                                    // The value is stored as UTF-16 bytes; embedded and
-                                                    // trailing null characters are removed so the path
-                                                    // can be used as a normal string.
-                                                    sPath = System.Text.Encoding.Unicode.GetString(bytearr);
-                                                    sPath = sPath.Replace("\0", "");
-                                                    arrResult.Add(sPath);
+                                                    if (sValueNames.Contains(sValueName))
+                                                    {
+                                                        byte[] bytearr = (byte[])AccountKey.GetValue(sValueName);
+                                                        if (bytearr != null)
+                                                        {
+                                                            string sPath = "";
+                                                            try
+                                                            {
+                                                                // The value is stored as UTF-16 bytes; embedded and
+                                                                // trailing null characters are removed so the path
+                                                                // can be used as a normal string.
+                                                                sPath = System.Text.Encoding.Unicode.GetString(bytearr);
+                                                                sPath = sPath.Replace("\0", "");
+                                                                arrResult.Add(sPath);
+                                                            }
+                                                            catch (Exception ex)
+                                                            {
+                                                                m_ExceptionLogger.LogError("SyriRaComponentPresenter",
+                                                                    "GetDefaultFolderPath", ex);
+                                                            }                                                
+                                                        }
+                                                    }
                                                 }
-                                                catch (Exception ex)
-                                                {
-                                                    m_ExceptionLogger.LogError("SyriRaComponentPresenter",
-                                                        "GetDefaultFolderPath", ex);
-                                                }                                                
-                                            }
-                                        }
+                                            }                                
                                     }
-                                }                                
-                            }
-                            catch (Exception ex)
-                            {
-                                m_ExceptionLogger.LogError("SyriRaComponentPresenter",
-                                    "GetDefaultFolderPath", ex);
-                            }
+                                    catch (Exception ex)
+                                    {
+                                        m_ExceptionLogger.LogError("SyriRaComponentPresenter",
+                                            "GetDefaultFolderPath", ex);
+                                    }
+                                }
+                        }
+                        catch (Exception ex)
+                        {
+                            m_ExceptionLogger.LogError("SyriRaComponentPresenter",
+                                "GetDefaultFolderPath", ex);
                         }
                     }
-                    catch (Exception ex)
-                    {
-                        m_ExceptionLogger.LogError("SyriRaComponentPresenter",
-                            "GetDefaultFolderPath", ex);
-                    }
-                }
             }
             catch (Exception ex)
             {
