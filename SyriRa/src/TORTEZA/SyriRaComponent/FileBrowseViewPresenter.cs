@@ -58,12 +58,12 @@ namespace TORTEZA.SyriRaComponent
         /// <summary>
         /// Constructor
         /// </summary>
-        /// <param name="p_objExportOptionView">Export options reference.</param>
+        /// <param name="p_objFileBrowseView">File browse view reference.</param>
         /// <param name="objViewMgr">ViewManager object</param>
-        public FileBrowseViewPresenter(ucFileBrowseView p_objExportOptionView,ViewManager objViewMgr)
+        public FileBrowseViewPresenter(ucFileBrowseView p_objFileBrowseView,ViewManager objViewMgr)
         {
             f_SelectedFiles = new List<string>();
-            objFileBrowseView = p_objExportOptionView;
+            objFileBrowseView = p_objFileBrowseView;
             objResourceFile = new ClassResourceManager(this.GetType().Namespace + ".SyriRaComponent", typeof(SyriRaComponent).Assembly);
             m_ExceptionLogger = new ExceptionLogger("FileBrowseViewPresenter");
             objViewManager = objViewMgr;

@@ -50,7 +50,7 @@ namespace TORTEZA.SyriRaComponent
         /// Back keeps it from dropping below 0; Next has no upper bound here and relies on Next
         /// being disabled at step 3.
         /// </summary>
-        private int LoadControlCount;
+        private int m_iCurrentStep;
 
         /// <summary>
         /// Constructor of the Recovery tool componnet presenter
@@ -87,7 +87,7 @@ namespace TORTEZA.SyriRaComponent
             // Each step view is created once and added to pnlBody, then only shown or hidden on
             // later visits, so its state survives moving Back and Next. The other views are hidden
             // first so exactly one fills the panel.
-            if (LoadControlCount == 0)
+            if (m_iCurrentStep == 0)
             {
                 try
                 {
@@ -118,7 +118,7 @@ namespace TORTEZA.SyriRaComponent
                 }
             }
                 
-            if (LoadControlCount == 1)
+            if (m_iCurrentStep == 1)
             {
                 if (objFileBrowser != null)
                     objFileBrowser.Visible = false;
@@ -144,7 +144,7 @@ namespace TORTEZA.SyriRaComponent
                 }
             }
 
-            if (LoadControlCount == 2)
+            if (m_iCurrentStep == 2)
             {
                 try
                 {
@@ -172,7 +172,7 @@ namespace TORTEZA.SyriRaComponent
                 }
             }
 
-            if (LoadControlCount == 3)
+            if (m_iCurrentStep == 3)
             {
                 try
                 {
@@ -214,10 +214,10 @@ namespace TORTEZA.SyriRaComponent
         internal void btnBack_Click()
         {
             // Clamped at 0 so a repeated Back on the first step stays on it.
-            if (LoadControlCount <= 0)
-                LoadControlCount = 0;
+            if (m_iCurrentStep <= 0)
+                m_iCurrentStep = 0;
             else
-                LoadControlCount--;
+                m_iCurrentStep--;
             if (!objRecoveryComponent.btnNext.Enabled)
                 objRecoveryComponent.btnNext.Enabled = true;
 
@@ -244,7 +244,7 @@ namespace TORTEZA.SyriRaComponent
 
                 // The step only advances after validation passes, and every later step has a
                 // previous one to go Back to.
-                LoadControlCount++;
+                m_iCurrentStep++;
                 objRecoveryComponent.btnBack.Enabled = true;
                 LoadControl();
             }
@@ -310,13 +310,13 @@ namespace TORTEZA.SyriRaComponent
                     {
                         try
                         {
-                            using (RegistryKey subKeys1 = Registry.CurrentUser.OpenSubKey(sKeyPath + "\\" + sKeyName))
-                                foreach (string sSubKeyName in subKeys1.GetSubKeyNames())
+                            using (RegistryKey ProfileKey = Registry.CurrentUser.OpenSubKey(sKeyPath + "\\" + sKeyName))
+                                foreach (string sSubKeyName in ProfileKey.GetSubKeyNames())
                                 {
                                     try
                                     {
                                         using (RegistryKey AccountKey =
-                                         subKeys1.OpenSubKey(sSubKeyName))
+                                         ProfileKey.OpenSubKey(sSubKeyName))
                                             if (AccountKey != null)
                                             {
                                                 string[] sValueNames = AccountKey.GetValueNames();
@@ -473,9 +473,9 @@ namespace TORTEZA.SyriRaComponent
         }
 
         /// <summary>
-        /// Set back button enable staus
+        /// Set back button enable status
         /// </summary>
-        internal void SetBackBtnEnableSatus(bool p_bStaus)
+        internal void SetBackBtnEnableStatus(bool p_bStatus)
         {
             try
             {
@@ -483,9 +483,9 @@ namespace TORTEZA.SyriRaComponent
                 // UI thread. Failures are ignored.
                 if (objRecoveryComponent.InvokeRequired)
                     objRecoveryComponent.Invoke(new DelChangeBtnEnableStatus(
-                        objRecoveryComponent.SetBackBtnEnableStatus), p_bStaus);
+                        objRecoveryComponent.SetBackBtnEnableStatus), p_bStatus);
                 else
-                    objRecoveryComponent.SetBackBtnEnableStatus(p_bStaus);
+                    objRecoveryComponent.SetBackBtnEnableStatus(p_bStatus);
             }
             catch (Exception)
             { }
@@ -494,15 +494,15 @@ namespace TORTEZA.SyriRaComponent
         /// <summary>
         /// Set next button enable status
         /// </summary>
-        internal void SetNextBtnEnableSatus(bool p_bStaus)
+        internal void SetNextBtnEnableStatus(bool p_bStatus)
         {
             try
             {
                 if (objRecoveryComponent.InvokeRequired)
                     objRecoveryComponent.Invoke(new DelChangeBtnEnableStatus(
-                        objRecoveryComponent.SetNextBtnEnableStatus), p_bStaus);
+                        objRecoveryComponent.SetNextBtnEnableStatus), p_bStatus);
                 else
-                    objRecoveryComponent.SetNextBtnEnableStatus(p_bStaus);
+                    objRecoveryComponent.SetNextBtnEnableStatus(p_bStatus);
             }
             catch (Exception)
             { }

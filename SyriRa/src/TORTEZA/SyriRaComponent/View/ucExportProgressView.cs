@@ -48,8 +48,8 @@ namespace TORTEZA.SyriRaComponent.View
             List<Input> lstFiles = new List<Input>(objViewManager.m_SelectedFiles);
             foreach (Input objInput in lstFiles)
                 sysDataGridViewProgress.Rows.Add(objInput.FileName, 0, 0, 0, 0, 0, 0, 0, 0, string.Empty);
-            objViewManager.m_objUIPresenter.SetBackBtnEnableSatus(false);
-            objViewManager.m_objUIPresenter.SetNextBtnEnableSatus(false);
+            objViewManager.m_objUIPresenter.SetBackBtnEnableStatus(false);
+            objViewManager.m_objUIPresenter.SetNextBtnEnableStatus(false);
             Thread objThread = new Thread(() => ExportFiles(lstFiles, objViewManager.m_DestinationPath, objViewManager.m_ExportFormat));
             objThread.IsBackground = true;
             objThread.Start();
@@ -59,7 +59,7 @@ namespace TORTEZA.SyriRaComponent.View
         {
             for (int i = 0; i < p_lstFiles.Count; i++)
                 ExportFile(i, p_lstFiles[i], p_strDestination, p_Format);
-            objViewManager.m_objUIPresenter.SetBackBtnEnableSatus(true);
+            objViewManager.m_objUIPresenter.SetBackBtnEnableStatus(true);
         }
 
         /// <summary>
