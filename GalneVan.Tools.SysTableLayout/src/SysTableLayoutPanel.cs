@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace GalneVan.Tools.SysTableLayout
@@ -8,7 +7,6 @@ namespace GalneVan.Tools.SysTableLayout
 	/// </summary>
 	public class SysTableLayoutPanel : TableLayoutPanel
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SysTableLayoutPanel()
 		{
 		}

@@ -18,7 +18,7 @@ namespace TORTEZA.SyriRaComponent
     /// </summary>
     class FileBrowseViewPresenter
     {
-                /// <summary>
+        /// <summary>
         /// ucFileBrowseView Reference
         /// </summary>
         private ucFileBrowseView objFileBrowseView;
@@ -201,7 +201,7 @@ namespace TORTEZA.SyriRaComponent
                             // The dialog filter can be bypassed by typing a name, so files whose
                             // extension differs from ScanFileExt are skipped silently, ignoring
                             // case.
-                            if (AppSettings.ScanFileExt.ToLower() != (Path.GetExtension(StrFileName).ToLower()))
+                            if (AppSettings.ScanFileExt.ToLower() != Path.GetExtension(StrFileName).ToLower())
                             {
                                 continue;
                             }
@@ -231,7 +231,7 @@ namespace TORTEZA.SyriRaComponent
                             {
                                 // One message box is shown for each duplicate file in a
                                 // multi-select, and the remaining files are still processed.
-                                System.Windows.Forms.MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             else
                             {
@@ -243,7 +243,6 @@ namespace TORTEZA.SyriRaComponent
                         }
                     }
                     objOpenFileDialog.Dispose();
-                    objOpenFileDialog = null;
                 }
                 else if (objViewManager.readerDetails.readerType == ReaderType.EDBReader)
                 {
@@ -286,15 +285,13 @@ namespace TORTEZA.SyriRaComponent
                                 {
                                 }
                             }
-                             if (isEDBFileAlreadyAdded)
-                             {
-                                                              System.Windows.Forms.MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                              // Returning here adds nothing, and the streaming
-                                                              // file path entered in the dialog is discarded with
-                                                              // it.
-                                                              return;
-                             }
-                     
+                            if (isEDBFileAlreadyAdded)
+                            {
+                                MessageBox.Show(Classes.Common.Message.MESSAGE_FILE_ALREADY_ADDED, AppSettings.ProductTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                // Returning here adds nothing, and the streaming file path entered
+                                // in the dialog is discarded with it.
+                                return;
+                            }
 
                             // The STM path may be empty; it is stored as entered, without a check that
                             // the file exists.

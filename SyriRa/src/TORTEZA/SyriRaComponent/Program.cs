@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using TORTEZA.SyriRaComponent.Classes.Common;
 
 namespace TORTEZA.SyriRaComponent
 {
@@ -24,11 +23,11 @@ namespace TORTEZA.SyriRaComponent
             // creating any UI.
             if (CheckIfAppRunning())
             {
-                System.Windows.Forms.MessageBox.Show("Another instance of the application is already running.", "SyriRa for MS Outlook", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Another instance of the application is already running.", "SyriRa for MS Outlook", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            Application.Run(new TORTEZA.SyriRaComponent.SyriRaComponent());
+            Application.Run(new SyriRaComponent());
         }
 
         /// <summary>
@@ -49,8 +48,8 @@ namespace TORTEZA.SyriRaComponent
                     isAlreadyRunning = true;
                 }
             }
-            catch (Exception err)
-            {            
+            catch (Exception)
+            {
             }
             return isAlreadyRunning;
         }

@@ -290,7 +290,7 @@ namespace TORTEZA.SyriRaComponent
             ArrayList arrResult = new ArrayList();
             try
             {
-                string sKeyPath = "";
+                string sKeyPath;
                 // Windows version 6.2 reads the Office 15.0 Outlook profile key; every other
                 // version reads the Windows Messaging Subsystem profile key.
                 if (Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor == 2)
@@ -327,15 +327,12 @@ namespace TORTEZA.SyriRaComponent
                                                         byte[] bytearr = (byte[])AccountKey.GetValue(sValueName);
                                                         if (bytearr != null)
                                                         {
-                                                            string sPath = "";
                                                             try
                                                             {
                                                                 // The value is stored as UTF-16 bytes; embedded and
                                                                 // trailing null characters are removed so the path
                                                                 // can be used as a normal string.
-                                                                sPath = System.Text.Encoding.Unicode.GetString(bytearr);
-                                                                sPath = sPath.Replace("\0", "");
-                                                                arrResult.Add(sPath);
+                                                                arrResult.Add(Encoding.Unicode.GetString(bytearr).Replace("\0", ""));
                                                             }
                                                             catch (Exception ex)
                                                             {

@@ -38,15 +38,14 @@ namespace GalneVan.Tools.SysTreeView
                 // The device context must be released after the call below; while it is held, the
                 // Graphics object cannot be used.
                 m.WParam = e.Graphics.GetHdc();
-                m.LParam = (IntPtr)(0x00000004);//PRF_CLIENT
+                m.LParam = (IntPtr)0x00000004;//PRF_CLIENT
 
                 DefWndProc(ref m);
 
                 e.Graphics.ReleaseHdc(m.WParam);
             }
 
-                base.OnPaint(e);
-            
+            base.OnPaint(e);
         }
 
         #endregion
@@ -60,7 +59,7 @@ namespace GalneVan.Tools.SysTreeView
         protected override void WndProc(ref Message m)
         {
             const int WM_ERASEBKGND = 0x0014;
-          switch (m.Msg)
+            switch (m.Msg)
             {
                 case WM_ERASEBKGND:
                     // Reporting the background as erased skips the separate erase pass, whose
@@ -70,7 +69,7 @@ namespace GalneVan.Tools.SysTreeView
                 default:
                     break;
             }
-           base.WndProc(ref m);
+            base.WndProc(ref m);
         }
        
         #endregion

@@ -67,7 +67,7 @@ namespace TORTEZA.SyriRaComponent.View
         /// </summary>
         private void ExportFile(int p_iRow, Input p_objInput, string p_strDestination, PSTFormatsType p_Format)
         {
-            int[] arrCounts = new int[8];
+            int[] arrCounts = new int[COUNT_COLUMNS.Length];
             string sStatus = "Done";
             try
             {
